@@ -9,7 +9,8 @@ public class Hudba : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Play restarts the clip each frame it is called.
-		audio.Play();
+		// Play would restart a playing clip, so it starts only one that isn't playing.
+		if (!audio.isPlaying)
+			audio.Play();
 	}
 }

@@ -49,6 +49,14 @@ namespace UnityEngine
 
 	public class AudioSource : Component
 	{
-		public void Play() { }
+		public bool isPlaying;
+		public float time;
+
+		// Starts the clip from its beginning, also when it is playing.
+		public void Play()
+		{
+			isPlaying = true;
+			time = 0;
+		}
 	}
 }

@@ -60,6 +60,9 @@ namespace UnityEngine
 				body.velocity.y -= 9.81f * body.gravityScale * Time.deltaTime;
 				body.transform.position += body.velocity * Time.deltaTime;
 			}
+			foreach (AudioSource clip in Object.FindObjectsOfType<AudioSource>())
+				if (clip.isPlaying)
+					clip.time += Time.deltaTime;
 			foreach (string message in new[] { "Update", "OnGUI" })
 				foreach (MonoBehaviour b in behaviours)
 					if (b.started && b.gameObject.activeSelf)
