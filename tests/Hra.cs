@@ -1,0 +1,269 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The scenes are the example's, run by the stand-in's frame; its state is static, so this one class runs serially.
+public class Hra
+{
+	static GameObject Witch => GameObject.Find("Jezibaba");
+	static Rigidbody2D Body => Witch.GetComponent<Rigidbody2D>();
+	static string Text(string name) => GameObject.Find(name).GetComponent<GUIText>().text;
+	static int Count(string name) => Object.FindObjectsOfType<Transform>().Count(t => t.name == name);
+
+	static void Frames(int count)
+	{
+		for (int i = 0; i < count; i++)
+			Engine.Frame();
+	}
+
+	// Loads the level and runs its first frame.
+	static void Level(int level)
+	{
+		Sceny.Registruj();
+		Application.LoadLevel(level);
+		Frames(2);
+	}
+
+	static void Key(KeyCode key)
+	{
+		Input.keys.Add(key);
+		Engine.Frame();
+	}
+
+	static void Click(float x, float y)
+	{
+		Input.mousePosition = new Vector3(x, y, 0);
+		Input.mouseDown = Input.mouseUp = true;
+		Engine.Frame();
+	}
+
+	static void Enter(string trigger, string other = "Jezibaba")
+	{
+		Engine.Trigger(GameObject.Find(trigger), GameObject.Find(other));
+		Engine.Frame();
+	}
+
+	static void Hit(string name, int times = 1)
+	{
+		for (int i = 0; i < times; i++)
+		{
+			Engine.Collide(Witch, GameObject.Find(name));
+			Engine.Frame();
+		}
+	}
+
+	// A started game with a set of obstacles ahead.
+	static void Play()
+	{
+		Level(1);
+		Key(KeyCode.Space);
+		Enter("Generator");
+	}
+
+	[Fact]
+	public void MenusShowTheHoveredButtonAndLoadTheirLevels()
+	{
+		Level(0);
+		GUITextureMenu menu = Object.FindObjectsOfType<GUITextureMenu>()[0];
+		Input.mousePosition = new Vector3(150, 220, 0);
+		Engine.Frame();
+		Assert.Same(menu.button_down, GameObject.Find("Options_tlacitko").GetComponent<GUITexture>().texture);
+		Assert.Same(menu.button_up, GameObject.Find("Start_tlacitko").GetComponent<GUITexture>().texture);
+		Assert.Same(menu.button_up, GameObject.Find("Exit_tlacitko").GetComponent<GUITexture>().texture);
+		Assert.Equal(0, Application.loadedLevel);
+		Click(150, 220);
+		Assert.Equal(2, Application.loadedLevel);
+		Click(150, 120);
+		Assert.Equal(0, Application.loadedLevel);
+		Click(150, 320);
+		Assert.Equal(1, Application.loadedLevel);
+		Level(0);
+		Click(150, 120);
+		Assert.False(Engine.running);
+		Engine.running = true;
+	}
+
+	[Fact]
+	public void FlightStartsOnSpaceThenFallsNoseDown()
+	{
+		Level(1);
+		Pohyb pohyb = Witch.GetComponent<Pohyb>();
+		Frames(5);
+		Assert.Equal(0, Witch.transform.position.y);
+		Key(KeyCode.Space);
+		Assert.Equal(2.5f, Body.gravityScale);
+		Assert.Equal(10, Body.velocity.y);
+		Assert.True(pohyb.ohenmetly.activeSelf);
+		Engine.Frame();
+		Assert.Equal(pohyb.speed * Time.deltaTime, Body.velocity.x);
+		Assert.False(pohyb.ohenmetly.activeSelf);
+		Frames(30);
+		Assert.True(Body.velocity.y < 0);
+		Assert.True(Witch.transform.rotation.z < 0);
+		Key(KeyCode.Escape);
+		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void OnAndroidATouchStartsAndFlaps()
+	{
+		Application.platform = RuntimePlatform.Android;
+		try
+		{
+			Level(1);
+			Key(KeyCode.Space);
+			Assert.Equal(0, Body.gravityScale);
+			Input.touches = new Touch[1];
+			Engine.Frame();
+			Assert.Equal(2.5f, Body.gravityScale);
+			Frames(5);
+			Input.touches = new Touch[1];
+			Engine.Frame();
+			Assert.Equal(10, Body.velocity.y);
+		}
+		finally
+		{
+			Application.platform = RuntimePlatform.LinuxPlayer;
+		}
+	}
+
+	[Fact]
+	public void CameraAndBordersTakeThePlayersX()
+	{
+		Level(1);
+		Key(KeyCode.Space);
+		Frames(10);
+		float x = Witch.transform.position.x;
+		Assert.True(x > 0);
+		Vector3 camera = GameObject.Find("Main Camera").transform.position;
+		Assert.Equal((x, 0f, -10f), (camera.x, camera.y, camera.z));
+		Vector3 border = GameObject.Find("Hranica_hore").transform.position;
+		Assert.Equal((x, 12f), (border.x, border.y));
+	}
+
+	[Fact]
+	public void ObstaclesHurtAndHeartsHealBelowFullHealth()
+	{
+		Play();
+		Hit("Prekazka(Clone)");
+		Assert.Equal("Health: 80", Text("Zivot"));
+		Assert.Equal(0.8f, GameObject.Find("Zivot").transform.localScale.x, 4);
+		Assert.Equal(9, Count("Prekazka(Clone)"));
+		Assert.Equal(1, Count("Castice(Clone)"));
+		Enter("Generator_srdiecok");
+		Hit("Srdce(Clone)");
+		Assert.Equal("Health: 100", Text("Zivot"));
+		Assert.Equal(9, Count("Srdce(Clone)"));
+		Hit("Srdce(Clone)");
+		Assert.Equal("Health: 100", Text("Zivot"));
+	}
+
+	[Fact]
+	public void DeathShowsGameOverAndPinsTheWitch()
+	{
+		Play();
+		Hit("Prekazka(Clone)", 4);
+		Vector3 where = Witch.transform.position;
+		Hit("Prekazka(Clone)");
+		Assert.Equal("Game over", Text("GameOver"));
+		Assert.Null(Witch.GetComponent<SpriteRenderer>());
+		Assert.Equal(1, Count("Hmla(Clone)"));
+		Frames(5);
+		Assert.Equal(0, Body.velocity.x);
+		Assert.Equal(where, Witch.transform.position);
+		Assert.NotNull(GameObject.Find("StartGameButtonPanel"));
+		Hit("Prekazka(Clone)");
+		Assert.Equal("Health: 0", Text("Zivot"));
+		Frames(100);
+		Assert.Equal(0, Count("Hmla(Clone)"));
+	}
+
+	[Fact]
+	public void GameOverMenuRestartsOrGoesToTheMenu()
+	{
+		Play();
+		Enter("Prekazka(Clone)");
+		Hit("Prekazka(Clone)", 5);
+		Click(150, 320);
+		Assert.Equal(1, Application.loadedLevel);
+		Engine.Frame();
+		Key(KeyCode.Space);
+		Enter("Generator");
+		Enter("Prekazka(Clone)");
+		Assert.Equal("Score: 1", Text("Score"));
+		Hit("Prekazka(Clone)", 5);
+		Click(150, 220);
+		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void GatesScoreOnceAndTheBestScoreIsKept()
+	{
+		PlayerPrefs.SetInt("highscore", 0);
+		Play();
+		Enter("Prekazka(Clone)");
+		Assert.Equal("Score: 1", Text("Score"));
+		Enter("Prekazka(Clone)");
+		Assert.Equal("Score: 1", Text("Score"));
+		Key(KeyCode.Escape);
+		Engine.Frame();
+		Assert.Equal("Highscore: 1", Text("Highscore"));
+		PlayerPrefs.SetInt("highscore", 5);
+		Play();
+		Enter("Prekazka(Clone)");
+		Key(KeyCode.Escape);
+		Engine.Frame();
+		Assert.Equal("Highscore: 5", Text("Highscore"));
+	}
+
+	[Fact]
+	public void GeneratorsLaySetsAheadAndSpeedTheWitchUp()
+	{
+		Level(1);
+		Pohyb pohyb = Witch.GetComponent<Pohyb>();
+		Enter("Generator");
+		Vector3[] copies = Object.FindObjectsOfType<ScoreScript>().Select(s => s.transform.position).ToArray();
+		Assert.Equal(10, copies.Length);
+		Assert.All(copies, p => Assert.True(p.x >= 50 && p.y >= -10 && p.y <= 10));
+		Assert.Equal(165, pohyb.speed, 3);
+		Assert.True(GameObject.Find("Generator").transform.position.x > 100);
+		Enter("Generator_srdiecok");
+		Assert.Equal(10, Count("Srdce(Clone)"));
+		Assert.True(GameObject.Find("Generator_srdiecok").transform.position.x > 100);
+	}
+
+	[Fact]
+	public void RoadTilesMoveAheadAndTheCleanUpRemovesObstacles()
+	{
+		Level(1);
+		float[] tiles = Object.FindObjectsOfType<Skrytie_prekazky>().Select(t => t.transform.position.x).ToArray();
+		Assert.Equal((50, 10f, 500f), (tiles.Length, tiles.Min(), tiles.Max()));
+		Enter("Cesta(Clone)");
+		Assert.Equal(25, GameObject.Find("Cesta(Clone)").transform.position.x);
+		Enter("Generator");
+		Enter("Cistic", "Prekazka(Clone)");
+		Assert.Equal(9, Count("Prekazka(Clone)"));
+	}
+
+	[Fact]
+	public void MusicPlaysOnWithoutRestarting()
+	{
+		Level(0);
+		AudioSource music = GameObject.Find("Hudba").GetComponent<AudioSource>();
+		Assert.True(music.isPlaying);
+		Frames(3);
+		Assert.Equal(3 * Time.deltaTime, music.time, 4);
+	}
+
+	[Fact]
+	public void Fire1ShootsABulletOneUnitAhead()
+	{
+		Level(1);
+		Input.fire = true;
+		Engine.Frame();
+		GameObject bullet = GameObject.Find("Strela(Clone)");
+		Assert.Equal(Witch.transform.position + Witch.transform.forward, bullet.transform.position);
+		Assert.Equal(Witch.transform.forward * 5000 * Time.deltaTime, bullet.rigidbody.velocity);
+		Assert.True(Witch.GetComponent<AudioSource>().isPlaying);
+	}
+}
