@@ -26,8 +26,8 @@ namespace UnityEngine
 		// No collision detection: the host names two objects that touch.
 		public static void Collide(GameObject a, GameObject b)
 		{
-			Send(a, "OnCollisionEnter2D", new Collision2D { collider = b.GetComponent<Collider2D>() });
-			Send(b, "OnCollisionEnter2D", new Collision2D { collider = a.GetComponent<Collider2D>() });
+			Contact(a, "OnCollisionEnter2D", new Collision2D { collider = b.GetComponent<Collider2D>() });
+			Contact(b, "OnCollisionEnter2D", new Collision2D { collider = a.GetComponent<Collider2D>() });
 		}
 
 		public static void Trigger(GameObject trigger, GameObject other)
@@ -35,15 +35,14 @@ namespace UnityEngine
 			Collider2D zone = trigger.components.OfType<Collider2D>().FirstOrDefault(c => c.isTrigger);
 			if (zone == null)
 				return;
-			Send(trigger, "OnTriggerEnter2D", other.GetComponent<Collider2D>());
-			Send(other, "OnTriggerEnter2D", zone);
+			Contact(trigger, "OnTriggerEnter2D", other.GetComponent<Collider2D>());
+			Contact(other, "OnTriggerEnter2D", zone);
 		}
 
-		static void Send(GameObject obj, string message, object value)
+		static void Contact(GameObject obj, string message, object value)
 		{
 			if (obj.activeSelf)
-				foreach (MonoBehaviour b in obj.components.OfType<MonoBehaviour>().ToArray())
-					b.Send(message, value);
+				obj.Broadcast(message, value);
 		}
 
 		public static void Frame()

@@ -64,11 +64,17 @@ namespace UnityEngine
 
 		public void SendMessage(string method, object value = null)
 		{
+			if (!Broadcast(method, value))
+				Console.Error.WriteLine($"{name}: no behaviour receives SendMessage {method}");
+		}
+
+		// Sends the message to every behaviour of the object; false where none has that method.
+		internal bool Broadcast(string method, object value = null)
+		{
 			bool found = false;
 			foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToArray())
 				found |= b.Send(method, value);
-			if (!found)
-				Console.Error.WriteLine($"{name}: no behaviour receives SendMessage {method}");
+			return found;
 		}
 
 		internal Component Add(Component c)
@@ -81,8 +87,7 @@ namespace UnityEngine
 		internal override void Remove()
 		{
 			if (Engine.scene.Remove(this))
-				foreach (MonoBehaviour b in components.OfType<MonoBehaviour>())
-					b.Send("OnDestroy");
+				Broadcast("OnDestroy");
 		}
 	}
 
