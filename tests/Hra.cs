@@ -10,11 +10,14 @@ public class Hra
 	static string Text(string name) => GameObject.Find(name).GetComponent<GUIText>().text;
 	static int Count(string name) => Object.FindObjectsOfType<Transform>().Count(t => t.name == name);
 
-	static void Frames(int count)
+	// Runs lines of the example's input, each one frame.
+	static void Run(string line, int times = 1)
 	{
-		for (int i = 0; i < count; i++)
-			Engine.Frame();
+		for (int i = 0; i < times; i++)
+			Snimka.Spusti(line);
 	}
+
+	static void Frames(int count) => Run("", count);
 
 	// Loads the level and runs its first frame.
 	static void Level(int level)
@@ -24,40 +27,12 @@ public class Hra
 		Frames(2);
 	}
 
-	static void Key(KeyCode key)
-	{
-		Input.keys.Add(key);
-		Engine.Frame();
-	}
-
-	static void Click(float x, float y)
-	{
-		Input.mousePosition = new Vector3(x, y, 0);
-		Input.mouseDown = Input.mouseUp = true;
-		Engine.Frame();
-	}
-
-	static void Enter(string trigger, string other = "Jezibaba")
-	{
-		Engine.Trigger(GameObject.Find(trigger), GameObject.Find(other));
-		Engine.Frame();
-	}
-
-	static void Hit(string name, int times = 1)
-	{
-		for (int i = 0; i < times; i++)
-		{
-			Engine.Collide(Witch, GameObject.Find(name));
-			Engine.Frame();
-		}
-	}
-
 	// A started game with a set of obstacles ahead.
 	static void Play()
 	{
 		Level(1);
-		Key(KeyCode.Space);
-		Enter("Generator");
+		Run("space");
+		Run("enter Generator");
 	}
 
 	[Fact]
@@ -66,19 +41,19 @@ public class Hra
 		Level(0);
 		GUITextureMenu menu = Object.FindObjectsOfType<GUITextureMenu>()[0];
 		Input.mousePosition = new Vector3(150, 220, 0);
-		Engine.Frame();
+		Frames(1);
 		Assert.Same(menu.button_down, GameObject.Find("Options_tlacitko").GetComponent<GUITexture>().texture);
 		Assert.Same(menu.button_up, GameObject.Find("Start_tlacitko").GetComponent<GUITexture>().texture);
 		Assert.Same(menu.button_up, GameObject.Find("Exit_tlacitko").GetComponent<GUITexture>().texture);
 		Assert.Equal(0, Application.loadedLevel);
-		Click(150, 220);
+		Run("click 150 220");
 		Assert.Equal(2, Application.loadedLevel);
-		Click(150, 120);
+		Run("click 150 120");
 		Assert.Equal(0, Application.loadedLevel);
-		Click(150, 320);
+		Run("click 150 320");
 		Assert.Equal(1, Application.loadedLevel);
 		Level(0);
-		Click(150, 120);
+		Run("click 150 120");
 		Assert.False(Engine.running);
 		Engine.running = true;
 	}
@@ -90,7 +65,7 @@ public class Hra
 		Pohyb pohyb = Witch.GetComponent<Pohyb>();
 		Frames(5);
 		Assert.Equal(0, Witch.transform.position.y);
-		Key(KeyCode.Space);
+		Run("space");
 		Assert.Equal(2.5f, Body.gravityScale);
 		Assert.Equal(10, Body.velocity.y);
 		Assert.True(pohyb.ohenmetly.activeSelf);
@@ -100,7 +75,7 @@ public class Hra
 		Frames(30);
 		Assert.True(Body.velocity.y < 0);
 		Assert.True(Witch.transform.rotation.z < 0);
-		Key(KeyCode.Escape);
+		Run("escape");
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
@@ -111,7 +86,7 @@ public class Hra
 		try
 		{
 			Level(1);
-			Key(KeyCode.Space);
+			Run("space");
 			Assert.Equal(0, Body.gravityScale);
 			Input.touches = new Touch[1];
 			Engine.Frame();
@@ -131,7 +106,7 @@ public class Hra
 	public void CameraAndBordersTakeThePlayersX()
 	{
 		Level(1);
-		Key(KeyCode.Space);
+		Run("space");
 		Frames(10);
 		float x = Witch.transform.position.x;
 		Assert.True(x > 0);
@@ -145,16 +120,16 @@ public class Hra
 	public void ObstaclesHurtAndHeartsHealBelowFullHealth()
 	{
 		Play();
-		Hit("Prekazka(Clone)");
+		Run("hit Prekazka(Clone)");
 		Assert.Equal("Health: 80", Text("Zivot"));
 		Assert.Equal(0.8f, GameObject.Find("Zivot").transform.localScale.x, 4);
 		Assert.Equal(9, Count("Prekazka(Clone)"));
 		Assert.Equal(1, Count("Castice(Clone)"));
-		Enter("Generator_srdiecok");
-		Hit("Srdce(Clone)");
+		Run("enter Generator_srdiecok");
+		Run("hit Srdce(Clone)");
 		Assert.Equal("Health: 100", Text("Zivot"));
 		Assert.Equal(9, Count("Srdce(Clone)"));
-		Hit("Srdce(Clone)");
+		Run("hit Srdce(Clone)");
 		Assert.Equal("Health: 100", Text("Zivot"));
 	}
 
@@ -162,9 +137,9 @@ public class Hra
 	public void DeathShowsGameOverAndPinsTheWitch()
 	{
 		Play();
-		Hit("Prekazka(Clone)", 4);
+		Run("hit Prekazka(Clone)", 4);
 		Vector3 where = Witch.transform.position;
-		Hit("Prekazka(Clone)");
+		Run("hit Prekazka(Clone)");
 		Assert.Equal("Game over", Text("GameOver"));
 		Assert.Null(Witch.GetComponent<SpriteRenderer>());
 		Assert.Equal(1, Count("Hmla(Clone)"));
@@ -172,7 +147,7 @@ public class Hra
 		Assert.Equal(0, Body.velocity.x);
 		Assert.Equal(where, Witch.transform.position);
 		Assert.NotNull(GameObject.Find("StartGameButtonPanel"));
-		Hit("Prekazka(Clone)");
+		Run("hit Prekazka(Clone)");
 		Assert.Equal("Health: 0", Text("Zivot"));
 		Frames(100);
 		Assert.Equal(0, Count("Hmla(Clone)"));
@@ -182,17 +157,17 @@ public class Hra
 	public void GameOverMenuRestartsOrGoesToTheMenu()
 	{
 		Play();
-		Enter("Prekazka(Clone)");
-		Hit("Prekazka(Clone)", 5);
-		Click(150, 320);
+		Run("enter Prekazka(Clone)");
+		Run("hit Prekazka(Clone)", 5);
+		Run("click 150 320");
 		Assert.Equal(1, Application.loadedLevel);
 		Engine.Frame();
-		Key(KeyCode.Space);
-		Enter("Generator");
-		Enter("Prekazka(Clone)");
+		Run("space");
+		Run("enter Generator");
+		Run("enter Prekazka(Clone)");
 		Assert.Equal("Score: 1", Text("Score"));
-		Hit("Prekazka(Clone)", 5);
-		Click(150, 220);
+		Run("hit Prekazka(Clone)", 5);
+		Run("click 150 220");
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
@@ -201,17 +176,17 @@ public class Hra
 	{
 		PlayerPrefs.SetInt("highscore", 0);
 		Play();
-		Enter("Prekazka(Clone)");
+		Run("enter Prekazka(Clone)");
 		Assert.Equal("Score: 1", Text("Score"));
-		Enter("Prekazka(Clone)");
+		Run("enter Prekazka(Clone)");
 		Assert.Equal("Score: 1", Text("Score"));
-		Key(KeyCode.Escape);
+		Run("escape");
 		Engine.Frame();
 		Assert.Equal("Highscore: 1", Text("Highscore"));
 		PlayerPrefs.SetInt("highscore", 5);
 		Play();
-		Enter("Prekazka(Clone)");
-		Key(KeyCode.Escape);
+		Run("enter Prekazka(Clone)");
+		Run("escape");
 		Engine.Frame();
 		Assert.Equal("Highscore: 5", Text("Highscore"));
 	}
@@ -221,13 +196,13 @@ public class Hra
 	{
 		Level(1);
 		Pohyb pohyb = Witch.GetComponent<Pohyb>();
-		Enter("Generator");
+		Run("enter Generator");
 		Vector3[] copies = Object.FindObjectsOfType<ScoreScript>().Select(s => s.transform.position).ToArray();
 		Assert.Equal(10, copies.Length);
 		Assert.All(copies, p => Assert.True(p.x >= 50 && p.y >= -10 && p.y <= 10));
 		Assert.Equal(165, pohyb.speed, 3);
 		Assert.True(GameObject.Find("Generator").transform.position.x > 100);
-		Enter("Generator_srdiecok");
+		Run("enter Generator_srdiecok");
 		Assert.Equal(10, Count("Srdce(Clone)"));
 		Assert.True(GameObject.Find("Generator_srdiecok").transform.position.x > 100);
 	}
@@ -238,10 +213,10 @@ public class Hra
 		Level(1);
 		float[] tiles = Object.FindObjectsOfType<Skrytie_prekazky>().Select(t => t.transform.position.x).ToArray();
 		Assert.Equal((50, 10f, 500f), (tiles.Length, tiles.Min(), tiles.Max()));
-		Enter("Cesta(Clone)");
+		Run("enter Cesta(Clone)");
 		Assert.Equal(25, GameObject.Find("Cesta(Clone)").transform.position.x);
-		Enter("Generator");
-		Enter("Cistic", "Prekazka(Clone)");
+		Run("enter Generator");
+		Run("enter Cistic Prekazka(Clone)");
 		Assert.Equal(9, Count("Prekazka(Clone)"));
 	}
 
@@ -259,8 +234,7 @@ public class Hra
 	public void Fire1ShootsABulletOneUnitAhead()
 	{
 		Level(1);
-		Input.fire = true;
-		Engine.Frame();
+		Run("fire");
 		GameObject bullet = GameObject.Find("Strela(Clone)");
 		Assert.Equal(Witch.transform.position + Witch.transform.forward, bullet.transform.position);
 		Assert.Equal(Witch.transform.forward * 5000 * Time.deltaTime, bullet.rigidbody.velocity);
