@@ -75,13 +75,13 @@ public class Pohyb : MonoBehaviour
 				vel=Flap(vel);
 			}
 		} else {
-			// Touches.Length stays above 0 while a finger is held, so holding flaps every frame.
-			if(Input.touches.Length>0) {
+			// Only a touch that begins in this frame flaps, so holding a finger flaps once.
+			if(Input.touches.Length>0 && Input.touches[0].phase==TouchPhase.Began) {
 				vel=Flap(vel);
 		 }		
 		}
-		// Speed is scaled by frame time, e.g. 150 at 0.02 s gives 3 units per second in velocity.
-		vel.x=speed*Time.deltaTime;
+		// Speed is per physics step, e.g. 150 at the fixed 0.02 s gives 3 units per second at any frame rate.
+		vel.x=speed*Time.fixedDeltaTime;
 		rigidbody2D.velocity=vel;
 		RotateMe(vel.y);
 		

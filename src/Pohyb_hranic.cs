@@ -11,7 +11,7 @@ public class Pohyb_hranic : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Vector2 tmp = transform.position;
+		Vector3 tmp = transform.position;
 		// Only x follows the player; y and z keep the scene values.
 		tmp.x = PlayerRef.position.x;
 		transform.position = tmp;

@@ -69,8 +69,11 @@ public class Hra
 		Assert.Equal(2.5f, Body.gravityScale);
 		Assert.Equal(10, Body.velocity.y);
 		Assert.True(pohyb.ohenmetly.activeSelf);
+		// Forward speed is the same at another frame rate.
+		Time.deltaTime = 0.01f;
 		Engine.Frame();
-		Assert.Equal(pohyb.speed * Time.deltaTime, Body.velocity.x);
+		Time.deltaTime = 0.02f;
+		Assert.Equal(3, Body.velocity.x, 4);
 		Assert.False(pohyb.ohenmetly.activeSelf);
 		Frames(30);
 		Assert.True(Body.velocity.y < 0);

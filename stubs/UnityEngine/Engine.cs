@@ -87,6 +87,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime = 0.02f;
+		public static float fixedDeltaTime = 0.02f;
 	}
 
 	public static class Application
@@ -101,7 +102,9 @@ namespace UnityEngine
 
 	public enum KeyCode { Space, Escape }
 
-	public struct Touch { }
+	public enum TouchPhase { Began }
+
+	public struct Touch { public TouchPhase phase; }
 
 	// The host sets each frame's input; what happens in one frame is cleared after it.
 	public static class Input
