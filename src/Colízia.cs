@@ -8,9 +8,6 @@ public class Colízia : MonoBehaviour {
     /// Both tags can be checked on one contact; obstacles cost 20 health and hearts restore 20.
     /// </summary>
     void OnCollisionEnter2D (Collision2D col){
-        if (col.collider.CompareTag("Prekazka") || col.collider.CompareTag("Srdce")) { 
-            GameObject prko = col.collider.gameObject;
-        } 
         if (col.collider.CompareTag("Prekazka")) { 
             ZivotScript.Hit(20); 
         } 

@@ -6,8 +6,7 @@ public class PlayerColiisionScript : MonoBehaviour
 	void OnCollisionEnter2D ( Collision2D col){
 		// SendMessage calls React on the hit object; with no receiver Unity logs an error.
 		if(col.collider.CompareTag("Prekazka") || col.collider.CompareTag("Srdce") ) { 
-			GameObject prko = col.collider.gameObject;
-			prko.SendMessage("React");
+			col.collider.gameObject.SendMessage("React");
 		} 
 	
 	}
