@@ -18,8 +18,7 @@ public class GUITextureMenu : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-	Vector3 point = new Vector3();
-	point = Input.mousePosition;
+		Vector3 point = Input.mousePosition;
 		// GetMouseButtonUp is true only on the release frame, so a button fires once per click and
 		// only if the pointer is over it then.
 		if (Input.GetMouseButtonUp (0)) {

@@ -13,8 +13,7 @@ public class Spustenie_tlacitka : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-	Vector3 point = new Vector3();
-	point = Input.mousePosition;
+		Vector3 point = Input.mousePosition;
 		// Like the main menu, actions fire only on the release frame over a button.
 		if (Input.GetMouseButtonUp (0)) {
 			down = true;
