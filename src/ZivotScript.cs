@@ -19,7 +19,7 @@ public class ZivotScript : MonoBehaviour {
 		Pohyb =Pohyb.GetComponent<Pohyb>();
         initSize = transform.localScale.x;
         health = 100;
-		RefreshScore ();
+		RefreshHealth ();
     }
 
 	void Update(){
@@ -35,7 +35,7 @@ public class ZivotScript : MonoBehaviour {
 
         // Health can drop below 0; any value at or under 0 ends the game once.
         health -= damage;
-        RefreshScore();
+        RefreshHealth();
         if (health <= 0)
         {
             Die();
@@ -57,7 +57,7 @@ public class ZivotScript : MonoBehaviour {
         // Only exactly 100 blocks healing, so 90 plus 20 gives 120.
         if (health == 100) return;
         health += heal;
-        RefreshScore();
+        RefreshHealth();
     }
 	
 	void OnGUI(){
@@ -69,7 +69,7 @@ public class ZivotScript : MonoBehaviour {
 			Pohyb.StartGameButtonPanel.SetActive(true);
 		}
 	}
-	void RefreshScore(){
+	void RefreshHealth(){
         guiText.text = "Health: " + health;
 		Vector3 scale = transform.localScale;
 		// Bar width scales with health, e.g. 60 health gives 60 percent of start width.

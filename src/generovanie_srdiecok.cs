@@ -10,7 +10,7 @@ public class generovanie_srdiecok : MonoBehaviour
 	public float offset = 30;
 	public int count = 10;	
 	
-	void GenerateSeta(){
+	void GenerateSet(){
 		for(int i=0;i<count;i++){
 			Vector2 p = new Vector2();
 			// Same layout as obstacles with the first gap 100 and later ones 9 to 10.
@@ -34,7 +34,7 @@ public class generovanie_srdiecok : MonoBehaviour
 	
 	void OnTriggerEnter2D (Collider2D col){		
 		if(col.CompareTag("Player")) {
-			GenerateSeta();
+			GenerateSet();
 			lastPos = transform.position;
 			// The extra factor of 10 places heart sets far more sparsely than obstacles.
 			lastPos.x += count*distance*10;
